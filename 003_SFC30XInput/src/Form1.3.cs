@@ -467,37 +467,6 @@ namespace SFC30XInput
             }
         }
         #endregion
-        protected override void WndProc(ref Message m)
-        {
-            try
-            {
-                // Only wParam 7 triggers a device rescan, whatever the message number. Errors are
-                // swallowed so a failed rescan never blocks base processing below.
-                if (m.WParam.ToInt32() == 7)
-                {
-                    // RefreshDevice may record one vanished device in removeDevKey; it is removed
-                    // from deviceGuidList only after the scan, not while the dictionary is being
-                    // enumerated.
-                    if(!RefreshDeviceCalling)
-                    {
-                        removeDevKey = null;
-                        RefreshDevice();
-                        if (removeDevKey != null)
-                        {
-                            deviceGuidList.Remove(removeDevKey);
-                        }
-                    }                    
-                    // Controller icons are refreshed even when a rescan is already in progress.
-                    refresh_controllers();
-                }
-            }
-            catch (Exception)
-            {
-
-            }
-            base.WndProc(ref m);
-        }
-
         protected override void DefWndProc(ref Message m)
         {
             int ms = m.Msg;

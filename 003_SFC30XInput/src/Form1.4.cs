@@ -21,7 +21,6 @@ namespace SFC30XInput
         
       
         private Guid focusControllerGuid = Guid.Empty;
-        public const int DBT_CONFIGCHANGED = 24;
 
         
         /// <summary>
@@ -31,7 +30,7 @@ namespace SFC30XInput
         /// focused. For example, 0x0141 keeps index 0x41 (VK_A) with state 1 and returns the
         /// pressed A key, while 0x0241 returns the focused A key.
         /// </summary>
-        Image GetImageFromResID(int ResID)
+        Image GetImageFromResIDByVK(int ResID)
         {
             int index;
             // Bits 0x10000 and 0x20000 count as well as 0x30000, so an id with only one of them
@@ -772,16 +771,6 @@ namespace SFC30XInput
         ImageButton buttonJoyL;
         ImageButton buttonJoyR;
 
-        /// <summary>
-        /// An empty table means there is no controller to map, and key presses are then swallowed
-        /// without any change.
-        /// </summary>
-        Hashtable deviceGuidList;
-        /// <summary>
-        /// Holds one settings file per controller slot and is indexed by focusIconIdx, in the same
-        /// way as xinput_mode.
-        /// </summary>
-        CIniFile[] IniList;
         
         /// <summary>
         /// -1 means that no mapping slot is selected.

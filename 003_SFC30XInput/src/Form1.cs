@@ -50,8 +50,6 @@ namespace SFC30XInput
         private ImageButton icon1Button;
         private ImageButton icon2Button;
         private ImageButton icon3Button;
-        private ImageButton buttonJoyL;
-        private ImageButton buttonJoyR;
         private ImageButton upButton;
         private ImageButton downButton;
         private ImageButton leftButton;
@@ -124,23 +122,19 @@ namespace SFC30XInput
         private X360Device x360Bus;	// Virtual Xbox 360 bus device
 
         private bool[] xinput_as_360_buttons = new bool[4];
-        private bool[] xinput_mode = new bool[4];
         private bool[] swap_joy_hatSwitch = new bool[4];
         byte[] Rumble = new byte[8];
 
-        private Guid focusControllerGuid;
 
         private Image _formBkg = global::SFC30XInput.Properties.Resources.MainBg;
         private Image _formBkg2 = global::SFC30XInput.Properties.Resources.MainBgConnected;
         private Image _XinputBg = global::SFC30XInput.Properties.Resources.XinputBg;
         private List<string> ButtonName = new List<string>();
-        private List<ImageButton> MappingButtons = new List<ImageButton>();
         private List<ImageButton> Xbox360Buttons = new List<ImageButton>();
         private List<ImageButton> IconButtons = new List<ImageButton>();
         private List<Joystick> joystickList = new List<Joystick>();
         private Hashtable deviceGuidList = new Hashtable();
 
-        private List<string> AssignmentsItem = new List<string>();
 
         private int[] LayoutIndexList = new int[24];
         private bool LayoutIndexListValid;
@@ -152,8 +146,6 @@ namespace SFC30XInput
         private Hashtable deviceNameList = new Hashtable();
 
         private Hashtable keycodeList = new Hashtable();
-        private int focusIdx = -1;
-        private int focusIconIdx = 0;
         private Guid[] iconGuidList = new Guid[4];
 
         CIniFile[] IniList = new CIniFile[4];
@@ -185,7 +177,6 @@ namespace SFC30XInput
 
         IntPtr Form_Handle;
         System.Timers.Timer CheckTimer;
-        int key_cnt = 0;
 
         string CurrentProcessID;
 
@@ -236,6 +227,7 @@ namespace SFC30XInput
 
             Init();
             RefreshDevice();
+            StartCheckAppTimer();
         }
 
         void Init()
@@ -382,6 +374,22 @@ namespace SFC30XInput
 
             deviceIconList.Add("60002dc8", 0x30000 | 0x0014);// SF30Pro
             deviceNameList.Add("60002dc8", "SF30Pro");
+
+            deviceIconList.Add("31002dc8", 0x30000 | 0x0016);// USB Adapter
+            deviceNameList.Add("31002dc8", "USB Adapter");
+
+            deviceIconList.Add("90152dc8", 0x30000 | 0x0018);// N30Pro 2
+            deviceNameList.Add("90152dc8", "N30Pro 2");
+            deviceIconList.Add("28652dc8", 0x30000 | 0x0018);// N30Pro 2
+            deviceNameList.Add("28652dc8", "N30Pro 2");
+            deviceIconList.Add("10032dc8", 0x30000 | 0x001A);// NES30 Arcade
+            deviceNameList.Add("10032dc8", "NES30 Arcade");
+            deviceIconList.Add("10812dc8", 0x30000 | 0x001A);// NES30 Arcade
+            deviceNameList.Add("10812dc8", "NES30 Arcade");
+            deviceIconList.Add("50062dc8", 0x30000 | 0x001C);// M30
+            deviceNameList.Add("50062dc8", "M30");
+            deviceIconList.Add("06512dc8", 0x30000 | 0x001C);// M30
+            deviceNameList.Add("06512dc8", "M30");
 
 
             // Four empty names plus twenty more make 24 entries, one per layout slot. The entries
