@@ -239,7 +239,6 @@ namespace SFC30XInput
 					//把数据存到对应的guid中
 					SaveIniFile(m_Guid_PathName);							//复制到AutoConfig文件中
 					m_RecentIniFileName = GetFileNameFromPathName(m_Dev_PathName);//保存最新记录的ini文件名字
-					m_Container = m_RecentFileContainer;
 					SaveRecentIniFileName(DevName,guid, DevName + ".ini");	//并且修改记录
 				}
 			}
