@@ -159,8 +159,9 @@ void *FindWindow(const char *cls, const char *title)
     return (void *)found;
 }
 
-/* Posts the message the way Mono's WinForms reads one posted to a window. */
-int PostMessage(void *hwnd, int msg, void *wparam, void *lparam)
+/* SendMessage does not wait for the answer here: it posts the message the way Mono's
+ * WinForms reads one posted to a window, and returns 0. */
+int SendMessage(void *hwnd, int msg, void *wparam, void *lparam)
 {
     Display *d;
     XEvent ev;
@@ -179,13 +180,6 @@ int PostMessage(void *hwnd, int msg, void *wparam, void *lparam)
     XSendEvent(d, (Window)hwnd, False, NoEventMask, &ev);
     XFlush(d);
     close_display(d);
-    return 1;
-}
-
-/* SendMessage does not wait for the answer here: it posts and returns 0. */
-int SendMessage(void *hwnd, int msg, void *wparam, void *lparam)
-{
-    PostMessage(hwnd, msg, wparam, lparam);
     return 0;
 }
 
