@@ -148,6 +148,7 @@ namespace SFC30XInput
                 this.ShowInTaskbar = true;
                 notifyIcon1.Visible = false;
                 Show();
+                UpdateFormHandle();
             }
             else if (e.Button == MouseButtons.Right && e.Clicks == 0)
             {

@@ -865,6 +865,8 @@ namespace SFC30XInput
                 joystick = null;
             }
 
+            ClearBusyX360BusChan(chan);
+
             // A chan value of -1 means the pad never got an emulated Xbox 360 slot.
             if (chan >= 0)
             {
@@ -887,8 +889,6 @@ namespace SFC30XInput
                     }
                 }
             }
-
-            ClearBusyX360BusChan(chan);
 
             listBox1.Enabled = true;
 
