@@ -125,7 +125,6 @@ namespace SFC30XInput
         private bool[] swap_joy_hatSwitch = new bool[4];
         byte[] Rumble = new byte[8];
 
-
         private Image _formBkg = global::SFC30XInput.Properties.Resources.MainBg;
         private Image _formBkg2 = global::SFC30XInput.Properties.Resources.MainBgConnected;
         private Image _XinputBg = global::SFC30XInput.Properties.Resources.XinputBg;
