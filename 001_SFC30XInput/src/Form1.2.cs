@@ -22,9 +22,12 @@ namespace SFC30XInput
             int resIDFilter;
             // Any bit of 0x30000 marks a non-key picture, and the full value is kept so that
             // 0x30002 does not fall into the key case 0x02. Key ids must keep bits 16 and 17
-            // clear, or their state bits would be read as part of a picture id.
+            // clear, or their state bits would be read as part of a picture id. The stick ids
+            // 0x40000 and 0x40001 keep their stick bit and take their state bits like a key.
             if ((ResID & 0x30000) != 0)
                 resIDFilter = ResID;
+            else if ((ResID & 0x400fe) == 0x40000)
+                resIDFilter = ResID & 0x400ff;
             else
                 resIDFilter = ResID & 0xff;
 
@@ -170,7 +173,7 @@ namespace SFC30XInput
                     else if (ResID >> 8 == 1) return global::SFC30XInput.Properties.Resources.__return_Press;
                     else return global::SFC30XInput.Properties.Resources.__return_Focus;
 
-                case 0x10010: 
+                case 0x10: 
                     if (ResID >> 8 == 0) return global::SFC30XInput.Properties.Resources.__shift;
                     else if (ResID >> 8 == 1) return global::SFC30XInput.Properties.Resources.__shift_Press;
                     else return global::SFC30XInput.Properties.Resources.__shift_Focus;
@@ -592,8 +595,9 @@ namespace SFC30XInput
 
                 case 0x40000:
                 case 0x40001:
-                    if (ResID >> 8 == 0) return global::SFC30XInput.Properties.Resources.joy;
-                    else if (ResID >> 8 == 1) return global::SFC30XInput.Properties.Resources.joy_Press;
+                    // The stick bit is above the state bits, so the state is masked as for Alt.
+                    if ((ResID & 0x300) == 0) return global::SFC30XInput.Properties.Resources.joy;
+                    else if ((ResID & 0x300) == 0x100) return global::SFC30XInput.Properties.Resources.joy_Press;
                     else return global::SFC30XInput.Properties.Resources.joy_Focus;
             }
 

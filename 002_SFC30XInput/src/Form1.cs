@@ -16,11 +16,12 @@ namespace SFC30XInput
         {
             try
             {
-                int wparam = m.WParam.ToInt32();
+                // Only a device change is looked at; other messages may carry the same wParam.
+                int wparam = m.Msg == WM_DEVICECHANGE ? m.WParam.ToInt32() : 0;
                 switch (wparam)
                 {
-                    // The wParam is read regardless of the message number. A value of 7 triggers a
-                    // device rescan followed by a controller refresh.
+                    // A device change with wParam 7 triggers a device rescan followed by a
+                    // controller refresh.
                     case 0x7:
                         {
                             // RefreshDevice is skipped while a refresh is already under way, but

@@ -154,7 +154,7 @@ namespace SFC30XInput
 						SaveIniFile(m_Dev_PathName);
 					}
 					//当读取了Config配置文件的数据，记录最新读取的ini文件的名字
-					if (m_SettingsContainer == null && m_DevName != null && m_Guid != null)
+					if (m_Container == m_FileContainer && m_DevName != null && m_Guid != null)
 					{
 						m_RecentIniFileName = GetFileNameFromPathName(FileName);                          //记录最新的ini文件的名字
 						SaveRecentIniFileName(m_DevName, m_Guid, m_RecentIniFileName);                    //保存最新的ini文件的名字
@@ -288,9 +288,9 @@ namespace SFC30XInput
 		public void ConvertFileTextToDictionary(string[] Text)
 		{
 
-			// Parses INI lines into m_Container. A header must start with '[' at column 0, and its
-			// key runs through the first ']', so "[Pad] x" gives "[Pad]". Lines before the first
-			// header are ignored.
+			// Parses INI lines into m_Container, each line trimmed first. A header must start with
+			// '[', and its key runs through the first ']', so "[Pad] x" gives "[Pad]". Lines before
+			// the first header are ignored.
 			int i = 0;
 			int cnt = Text.Count();
 			string textLine, section, item, itemValue;
@@ -301,7 +301,7 @@ namespace SFC30XInput
 			while (i < cnt)
 			{
 				textLine = Text[i++];
-				textLine.Trim();
+				textLine = textLine.Trim();
 
 				int posLeft = textLine.IndexOf('[');
 				int posRight = textLine.IndexOf(']');
@@ -310,7 +310,7 @@ namespace SFC30XInput
 				if (posLeft == 0 && posRight > 0)
 				{
 					section = textLine.Substring(0, posRight + 1);
-					section.Trim();
+					section = section.Trim();
 
 					if (section.Count() > 0)
 					{
@@ -318,7 +318,7 @@ namespace SFC30XInput
 						while (i < cnt)
 						{
 							textLine = Text[i];
-							textLine.Trim();
+							textLine = textLine.Trim();
 							int posEqualLef = textLine.IndexOf('=');
 
 							// An item needs '=' after at least one character and before the last,
@@ -327,12 +327,14 @@ namespace SFC30XInput
 							if (posEqualLef > 0 && posEqualLef < textLine.Count() - 1)
 							{
 								item = textLine.Substring(0, textLine.IndexOf('='));
-								item.Trim();
+								item = item.Trim();
 								if (item.Count() > 0)
 								{
 									itemValue = textLine.Substring(textLine.IndexOf('=') + 1);
-									itemValue.Trim();
-									sectionTable.Add(item, itemValue);
+									itemValue = itemValue.Trim();
+									// A repeated item keeps its first value, as a repeated section does.
+									if (!sectionTable.ContainsKey(item))
+										sectionTable.Add(item, itemValue);
 								}
 							}
 						else if (textLine.IndexOf('[') >= 0)
@@ -567,7 +569,10 @@ namespace SFC30XInput
 			else
 			{
 				// The bare device name gets its brackets here and the guid is the item, e.g.
-				// "[Pad]" holding "G=Pad.ini".
+				// "[Pad]" holding "G=Pad.ini". The file is read again first, so that what another
+				// pad recorded since this table was loaded is kept.
+				m_Container.Clear();
+				ConvertFileTextToDictionary(File.ReadAllLines(m_RecentPathName, Encoding.ASCII));
 				SetFileString("[" + section + "]", Item, FileName);   //切换了配置文件
 				SaveIniFile(m_RecentPathName);						 //存储到Recent.dat中
 			}

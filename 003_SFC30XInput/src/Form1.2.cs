@@ -32,7 +32,7 @@ namespace SFC30XInput
                 MessageBox.Show("Cannot find controller " + runningControllerGuid + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Joystick thejoystick;
+            Joystick thejoystick = null;
             try
             {
                 //------------------------------------------------------------------------
@@ -46,6 +46,7 @@ namespace SFC30XInput
             }
             catch
             {
+                if (thejoystick != null) thejoystick.Dispose();
                 MessageBox.Show("Error trying to Acquire controller exclusively in the background. Perhaps some other app wants it?", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 StopController();
                 return;
@@ -323,9 +324,9 @@ namespace SFC30XInput
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -666,7 +667,7 @@ namespace SFC30XInput
                             if ((released & (1 << bit)) != 0)
                             {
                                 btn = Xbox360Buttons[bit];
-                                btn.SetButtonStatus(0);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(0), btn);
                             }
                         }
                         for (int bit = 0; bit < 24; bit++)
@@ -674,7 +675,7 @@ namespace SFC30XInput
                             if ((pressed & (1 << bit)) != 0)
                             {
                                 btn = Xbox360Buttons[bit];
-                                btn.SetButtonStatus(2);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(2), btn);
                             }
                         }
                     }
@@ -735,16 +736,16 @@ namespace SFC30XInput
                                 if ((pressed & (1 << bit)) == 0)
                                 {
                                     if (focusIdx == 14)
-                                        buttonJoyL.SetButtonStatus(2);
+                                        mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(2), null);
                                     else if (focusIdx == 15)
-                                        buttonJoyR.SetButtonStatus(2);
-                                    mappingButton_Click(MappingButtons[firstReleased], null);
+                                        mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(2), null);
+                                    mainThreadSynContext.Post(s => mappingButton_Click(s, null), MappingButtons[firstReleased]);
                                 }
                             }
                             else
                             {
                                 btn = MappingButtons[bit];
-                                btn.SetButtonStatus(0);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(0), btn);
                             }
                         }
                     }
@@ -760,11 +761,11 @@ namespace SFC30XInput
                         else if (IsFocus)
                         {
                             btn = MappingButtons[bit];
-                            btn.SetButtonStatus(1);
+                            mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(1), btn);
                             if (bit == 14)
-                                buttonJoyL.SetButtonStatus(1);
+                                mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(1), null);
                             else if (bit == 15)
-                                buttonJoyR.SetButtonStatus(1);
+                                mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(1), null);
                         }
                     }
                 }

@@ -35,9 +35,12 @@ namespace SFC30XInput
             int index;
             // Bits 0x10000 and 0x20000 count as well as 0x30000, so an id with only one of them
             // set keeps its full value here. It then matches only a case written with that exact
-            // value, and otherwise it falls to the default picture.
+            // value, and otherwise it falls to the default picture. The stick ids VK_JOYLR and
+            // VK_JOYLL keep their stick bit and take their state bits like a key.
             if ((ResID & 0x30000) != 0)
                 index = ResID;
+            else if ((ResID & 0x400fe) == (int)VK.VK_JOYLR)
+                index = ResID & 0x400ff;
             else
                 index = ResID & 0xff;
             switch (index)
@@ -212,10 +215,7 @@ namespace SFC30XInput
                         return SFC30XInput.Properties.Resources.__return_Press;
                     return SFC30XInput.Properties.Resources.__return_Focus;
 
-                // This label is larger than a byte, so masking to 0xff can never produce it. Only
-                // an id passed in with exactly this value reaches the case, and its ResID >> 8 is
-                // 0x100, which is neither 0 nor 1.
-                case (int)(Keys.Shift | Keys.ShiftKey):
+                case (int)Keys.ShiftKey:
                     if (ResID >> 8 == 0)
                         return SFC30XInput.Properties.Resources.__shift;
                     else if (ResID >> 8 == 1)
@@ -738,9 +738,9 @@ namespace SFC30XInput
                 // Both stick directions share one set of pictures.
                 case (int)VK.VK_JOYLR:
                 case (int)VK.VK_JOYLL:
-                    if (ResID >> 8 == 0)
+                    if ((ResID & 0x300) == 0)
                         return SFC30XInput.Properties.Resources.joy;
-                    else if (ResID >> 8 == 1)
+                    else if ((ResID & 0x300) == 0x100)
                         return SFC30XInput.Properties.Resources.joy_Press;
                     return SFC30XInput.Properties.Resources.joy_Focus;
 

@@ -64,6 +64,7 @@ namespace SFC30XInput
             WebClient wb = new WebClient();
             if (!driverinstalling)
             {
+                waitForFile = false;
                 SetupButton2.mouseOverEnable = false;
                 SetupButton2.mouseActionEnable = false;
                 SetupButton2.ButtonTextColor = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -99,8 +100,8 @@ namespace SFC30XInput
             {
                 File.Delete(exepath + "\\ScpDriver.exe");
                 File.Delete(exepath + "\\ScpDriver.log");
-                Directory.Delete(exepath + "\\System", true);
-                Directory.Delete(exepath + "\\DIFxAPI", true);
+                if (Directory.Exists(exepath + "\\System")) Directory.Delete(exepath + "\\System", true);
+                if (Directory.Exists(exepath + "\\DIFxAPI")) Directory.Delete(exepath + "\\DIFxAPI", true);
                 Directory.Delete(exepath + "\\Virtual Bus Driver", true);
             }
             catch { }
@@ -162,14 +163,15 @@ namespace SFC30XInput
                 SetupButton2.mouseOverEnable = true;
                 SetupButton2.mouseActionEnable = true;
                 SetupButton2.ButtonText = Resources.InstallFailed;
+                driverinstalling = false;
                 System.Diagnostics.Process.Start(exepath + "\\Virtual Bus Driver");
                 try
                 {
                     File.Delete(exepath + "\\VBus.zip");
                     File.Delete(exepath + "\\ScpDriver.exe");
                     File.Delete(exepath + "\\ScpDriver.log");
-                    Directory.Delete(exepath + "\\System", true);
-                    Directory.Delete(exepath + "\\DIFxAPI", true);
+                    if (Directory.Exists(exepath + "\\System")) Directory.Delete(exepath + "\\System", true);
+                    if (Directory.Exists(exepath + "\\DIFxAPI")) Directory.Delete(exepath + "\\DIFxAPI", true);
                 }
                 catch{ }
                 ((System.Windows.Forms.Timer)sender).Stop();
@@ -204,6 +206,7 @@ namespace SFC30XInput
                 SetupButton2.mouseOverEnable = true;
                 SetupButton2.mouseActionEnable = true;
                 SetupButton2.ButtonText = Resources.InstallFailed;
+                driverinstalling = false;
                 System.Diagnostics.Process.Start(exepath + "\\" + "Virtual Bus Driver");
                 try
                 {
@@ -215,8 +218,8 @@ namespace SFC30XInput
             {
                 File.Delete(exepath + "\\ScpDriver.exe");
                 File.Delete(exepath + "\\ScpDriver.log");
-                Directory.Delete(exepath + "\\System", true);
-                Directory.Delete(exepath + "\\DIFxAPI", true);
+                if (Directory.Exists(exepath + "\\System")) Directory.Delete(exepath + "\\System", true);
+                if (Directory.Exists(exepath + "\\DIFxAPI")) Directory.Delete(exepath + "\\DIFxAPI", true);
             }
             catch { }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -132,6 +134,36 @@ namespace SFC30XInput.Tests
             var r = (bool)m.Invoke(form, args);
             Call(form, "Form1_KUp", form, new KeyEventArgs(key));
             return r;
+        }
+
+        /// <summary>The threads that redraw the buttons while action runs.</summary>
+        public static int[] DrawThreads(IEnumerable<ImageButton> buttons, Action action)
+        {
+            var threads = new ConcurrentDictionary<int, bool>();
+            InvalidateEventHandler seen = (s, e) => threads[Thread.CurrentThread.ManagedThreadId] = true;
+            foreach (var b in buttons) b.Invalidated += seen;
+            try { action(); }
+            finally { foreach (var b in buttons) b.Invalidated -= seen; }
+            return threads.Keys.ToArray();
+        }
+
+        /// <summary>Runs action, closing each message box it shows; returns their texts.</summary>
+        public static List<string> MessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList())
+                {
+                    texts.Add(Field<string>(box, "msgbox_text"));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
         }
 
         [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);

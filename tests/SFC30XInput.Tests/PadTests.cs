@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SharpDX.DirectInput;
 using Xunit;
@@ -70,6 +71,9 @@ namespace SFC30XInput.Tests
                 Assert.False(Button(f, "icon0Button").Visible);
                 Assert.Equal(1, Field<int>(f, "focusIconIdx"));
 
+                // A mouse move with both buttons and shift held also has wParam 7: no rescan.
+                Assert.DoesNotContain("newDev=", Stdout(() => Call(f, "WndProc", Message.Create(f.Handle, 0x200, (IntPtr)7, IntPtr.Zero))));
+
                 Pads();
                 Assert.True(Until(() => icons[1] == Guid.Empty));
                 Assert.False(Mapping(f).Any(b => b.Visible));
@@ -91,12 +95,17 @@ namespace SFC30XInput.Tests
                 Assert.Equal(8, Focus(f));
                 Assert.Contains("BtnASlot=74", File.ReadAllText(PadIni("SFC30")));
 
-                // Pressing and releasing pad button X (button 3) selects slot 8 the same way.
+                // Pressing and releasing pad button X (button 3) selects slot 8 the same way,
+                // with the buttons redrawn on the window's thread, not the polling thread.
                 Click(Mapping(f)[6]);
-                Pads(Pad(1, SFC30, "0001"));
-                Until(() => Status(Mapping(f)[8]) == 1);
-                Pads(Pad(1, SFC30, "0000"));
-                Assert.True(Until(() => Focus(f) == 8));
+                var threads = DrawThreads(Mapping(f), () =>
+                {
+                    Pads(Pad(1, SFC30, "0001"));
+                    Until(() => Status(Mapping(f)[8]) == 1);
+                    Pads(Pad(1, SFC30, "0000"));
+                    Assert.True(Until(() => Focus(f) == 8));
+                });
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
                 Key(f, Keys.K);
                 Assert.Equal((int)Keys.K, (int)Mapping(f)[8].Tag);
 

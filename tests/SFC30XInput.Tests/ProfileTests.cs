@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,11 +86,15 @@ namespace SFC30XInput.Tests
             var f = Start(Pad(1, SFC30));
             try
             {
-                Write(Ini("Arrows.ini"), "[Assignments]\nBtnASlot=65\nBtnBSlot=66\n");
+                Write(Ini("Arrows.ini"), "[Assignments]\nBtnASlot=65\nBtnBSlot=66\nBtnXSlot=16\n");
                 AnswerDialog("Arrows.ini");
                 Click(Button(f, "loadButton"));
                 Assert.Equal(65, (int)Mapping(f)[7].Tag);
                 Assert.Equal(66, (int)Mapping(f)[6].Tag);
+                // Shift (16) has pressed and focused pictures of its own, as A has.
+                Color Px(Image i) => ((Bitmap)i).GetPixel(0, 0);
+                Assert.Equal(Px(Mapping(f)[7].ButtonImagePress), Px(Mapping(f)[8].ButtonImagePress));
+                Assert.Equal(Px(Mapping(f)[7].ButtonImageFocus), Px(Mapping(f)[8].ButtonImageFocus));
                 Assert.Equal(65, ((byte[])Call(f, "GetKeycodeFromGuid", PadGuid(1)))[7]);
             }
             finally { Stop(f); }
@@ -177,10 +182,14 @@ namespace SFC30XInput.Tests
             Assert.Contains("G=Pad.ini", File.ReadAllText(Ini("Recent.dat")));
             Assert.Contains("x=1", File.ReadAllText(AutoIni("Pad_G.ini")));
 
-            // A profile loaded afterwards is copied to the guid and device-name files; a change
-            // then writes through to them.
+            // A profile loaded afterwards is copied to the guid and device-name files and recorded
+            // for the pad, keeping what a second pad recorded meanwhile; a change then writes
+            // through to them.
+            Assert.True(new CIniFile().LoadIniFile("Pad", "H"));
             Write(Ini("Other.ini"), "[A]\nx=5\n");
             Assert.True(ini.LoadIniFile(Ini("Other.ini")));
+            Assert.Contains("G=Other.ini", File.ReadAllText(Ini("Recent.dat")));
+            Assert.Contains("H=Pad.ini", File.ReadAllText(Ini("Recent.dat")));
             Assert.Contains("x=5", File.ReadAllText(AutoIni("Pad_G.ini")));
             Assert.Contains("x=5", File.ReadAllText(Ini("Pad.ini")));
             ini.SetInt("[A]", "y", 7);
