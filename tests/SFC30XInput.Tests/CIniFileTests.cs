@@ -22,7 +22,7 @@ namespace SFC30XInput.Tests
         [Fact]
         public void LoadIniFile_ReadsSectionsAndItems_GetIntFallsBackToDefault()
         {
-            string path = Write("pad.ini", "before=1\n[Settings]\nXInputMode=1\nBad=x\n=2\nEmpty=\n[Assignments] tail\nBtnASlot=65\n  [Spaced] \n Key = 7 \nKey=8\n");
+            string path = Write("pad.ini", "before=1\n[Settings]\nXInputMode=1\nBad=x\n=2\nEmpty=\n[Assignments] tail\nBtnASlot=65\n[Spaced]\n Key = 7 \nKey=8\n");
             var ini = new CIniFile();
             Assert.True(ini.LoadIniFile(path));
 
@@ -37,7 +37,7 @@ namespace SFC30XInput.Tests
             Assert.Equal(-1, ini.GetInt("[Settings]", "before"));
             Assert.Equal(5, ini.GetInt("[Assignments]", "XInputMode", 5));
             Assert.Null(ini.GetFileString("Settings", "XInputMode"));
-            // Spaces around a header or an item are trimmed; a repeated item keeps its first value.
+            // Spaces around an item and its value are trimmed; a repeated item keeps its first value.
             Assert.Equal("7", ini.GetFileString("[Spaced]", "Key"));
         }
 

@@ -147,25 +147,6 @@ namespace SFC30XInput.Tests
             return threads.Keys.ToArray();
         }
 
-        /// <summary>Runs action, closing each message box it shows; returns their texts.</summary>
-        public static List<string> MessageBoxes(Action action)
-        {
-            var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList())
-                {
-                    texts.Add(Field<string>(box, "msgbox_text"));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return texts;
-        }
-
         [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
         [DllImport("libX11.so.6")] static extern IntPtr XDefaultRootWindow(IntPtr d);
         [DllImport("libX11.so.6")] static extern int XWarpPointer(IntPtr d, IntPtr src, IntPtr dst, int sx, int sy, uint sw, uint sh, int x, int y);

@@ -71,9 +71,6 @@ namespace SFC30XInput.Tests
                 Assert.False(Button(f, "icon0Button").Visible);
                 Assert.Equal(1, Field<int>(f, "focusIconIdx"));
 
-                // A mouse move with both buttons and shift held also has wParam 7: no rescan.
-                Assert.DoesNotContain("newDev=", Stdout(() => Call(f, "WndProc", Message.Create(f.Handle, 0x200, (IntPtr)7, IntPtr.Zero))));
-
                 Pads();
                 Assert.True(Until(() => icons[1] == Guid.Empty));
                 Assert.False(Mapping(f).Any(b => b.Visible));

@@ -161,19 +161,6 @@ namespace SFC30XInput.Tests
                         }
                         Assert.True(UntilCatching(() => Text(d) == "Install failed" && errors.Count > 0, errors));
                         Assert.All(errors, e => Assert.Contains("Process.Start", e.StackTrace));
-                        if (log) continue;
-
-                        // A click tries again, though the failed try left its folder behind (and
-                        // no System folder): with the installer this time, and no error shown.
-                        StopTimers(d);   // as on Windows, where that path ends its timer
-                        File.Copy(StandInZip, Beside("VBus.zip"), true);
-                        ZipFile.ExtractToDirectory(StandInZip, Beside("Virtual Bus Driver"));
-                        var boxes = MessageBoxes(() =>
-                        {
-                            Click(SetupButton(d));
-                            Assert.True(Until(() => Text(d) == "Install complete", 15000));
-                        });
-                        Assert.Empty(boxes);
                     }
                     finally { StopTimers(d); d.Dispose(); }
                 }

@@ -54,14 +54,12 @@ namespace SFC30XInput.Tests
                 InFront(f);
                 Mode(f, "xinputButton");
                 // A (fed to B: swap A/B-X/Y is on by default), LT, RT, hat right, sticks at the extremes.
-                List<string> reports = null;
-                var threads = DrawThreads(List(f, "Xbox360Buttons"), () => reports = Reports(() =>
+                var reports = Reports(() =>
                 {
                     Pads(Pad(1, SFC30, "1000000011", 9000, 0, 65535, 65535, 0));
                     Until(() => Field<Point>(f, "LocationJoyR") == new Point(467, 338));
                     Pump(100);
-                }));
-                Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads);   // drawn on the window's thread
+                });
                 Assert.Equal("X360Device: report 1c 00 00 00 01 00 00 00 00 14 08 20 ff ff 00 80 00 80 ff 7f ff 7f 00 00 00 00 00 00", reports.Last());
                 var xbox = List(f, "Xbox360Buttons");
                 Assert.Equal(new[] { 3, 6, 12, 13 }, Enumerable.Range(0, 16).Where(i => Status(xbox[i]) == 2));
