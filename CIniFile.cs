@@ -554,7 +554,7 @@ namespace SFC30XInput
 		public void SaveRecentIniFileName(string section, string Item, string FileName)
 		{
 			//读Recent.dat为了不影响加载数据，存之前需要记录m_Container,Recent文件操作完之后，再还原m_Container
-			Hashtable  test = m_Container;
+			Hashtable  savedContainer = m_Container;
 			// The Recent.dat table is swapped in here and the caller's table is restored at the
 			// end.
 			m_Container = m_RecentFileContainer;
@@ -576,7 +576,7 @@ namespace SFC30XInput
 				SetFileString("[" + section + "]", Item, FileName);   //切换了配置文件
 				SaveIniFile(m_RecentPathName);						 //存储到Recent.dat中
 			}
-			m_Container = test;
+			m_Container = savedContainer;
 		}
 	}
 }

@@ -92,7 +92,7 @@ namespace SFC30XInput
             // launcher drops to ask this instance to close.
             CheckTimer = new Timer(2000);
             // Hook up the Elapsed event for the timer. 
-            CheckTimer.Elapsed += new ElapsedEventHandler(theout);
+            CheckTimer.Elapsed += new ElapsedEventHandler(CheckAppTimer_Elapsed);
             CheckTimer.AutoReset = true;
             CheckTimer.Enabled = true;
         }
@@ -110,7 +110,7 @@ namespace SFC30XInput
 
         // Specify what you want to happen when the Elapsed event is  
         // raised. 
-        public void theout(Object source, ElapsedEventArgs e)
+        public void CheckAppTimer_Elapsed(Object source, ElapsedEventArgs e)
         {
             // Relative path, so it resolves against the current working directory.
             string file = @".\Config\" + CurrentProcessID;

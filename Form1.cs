@@ -693,7 +693,7 @@ namespace SFC30XInput
         /// example, with a 100x40 control and p_1 = 4, the first point is (0, 10) and the second
         /// point is (25, 0).
         /// </summary>
-        void Type(Control sender, int p_1, double p_2)
+        void SetRoundedCornerRegion(Control sender, int p_1, double p_2)
         {
             GraphicsPath GP = new GraphicsPath();
             GP.AddClosedCurve(new[]{

@@ -85,7 +85,7 @@ namespace SFC30XInput
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SetupDialog";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.SetupDialog_Load);
             this.ResumeLayout(false);
 
         }

@@ -43,7 +43,7 @@ namespace SFC30XInput
         #endregion
         #region
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void SetupDialog_Load(object sender, EventArgs e)
         {
             this.Location = new Point(DlgInitLocation.X + (DlgInitSize.Width - this.Size.Width) / 2, DlgInitLocation.Y + (DlgInitSize.Height - this.Size.Height) / 2);
             this.StartPosition = FormStartPosition.Manual;
@@ -137,15 +137,15 @@ namespace SFC30XInput
                 }
             }
 
-            Timer tt = new Timer();
-            tt.Start();
-            tt.Tick += new EventHandler(timer_Tick);
+            Timer timer = new Timer();
+            timer.Start();
+            timer.Tick += new EventHandler(timer_Tick);
         }
 
         private void timer_Tick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process[] ss = System.Diagnostics.Process.GetProcessesByName("ScpDriver");
-            if (ss.Length >= 1)
+            System.Diagnostics.Process[] installers = System.Diagnostics.Process.GetProcessesByName("ScpDriver");
+            if (installers.Length >= 1)
             {
                 // still running
                 return;
