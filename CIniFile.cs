@@ -88,8 +88,7 @@ namespace SFC30XInput
 
 		private string GetFileNameFromPathName(string pathName)
 		{
-			string file = Path.GetFileName(pathName);  //"D:\example\example.txt" --> "example.txt"    带后缀
-			return file;
+			return Path.GetFileName(pathName);  //"D:\example\example.txt" --> "example.txt"    带后缀
 			
 		}
 

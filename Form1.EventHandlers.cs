@@ -286,7 +286,7 @@ namespace SFC30XInput
                 menuItem.Text = file.Name;
                 // Slot 0 adds 0x0 to the position; the other three menus add 0x10000, 0x20000 and
                 // 0x30000 so ConfigMenuItem_Click can recover the slot with a 16-bit shift.
-                menuItem.Tag = (int)(0x0 + idx);
+                menuItem.Tag = 0x0 + idx;
                 menuItem.Checked = curIni.m_RecentIniFileName.Equals(file.Name);
                 menuItem.Click += new System.EventHandler(this.ConfigMenuItem_Click);
                 // Insert at the running index rather than Add, so menu order follows the order of
@@ -307,7 +307,7 @@ namespace SFC30XInput
                 menuItem.Name = file.Name;
                 menuItem.Size = new System.Drawing.Size(152, 22);
                 menuItem.Text = file.Name;
-                menuItem.Tag = (int)(0x10000 + idx);
+                menuItem.Tag = 0x10000 + idx;
                 menuItem.Checked = curIni.m_RecentIniFileName.Equals(file.Name);
                 menuItem.Click += new System.EventHandler(this.ConfigMenuItem_Click);
                 Config2.DropDownItems.Insert(idx, menuItem);
@@ -326,7 +326,7 @@ namespace SFC30XInput
                 menuItem.Name = file.Name;
                 menuItem.Size = new System.Drawing.Size(152, 22);
                 menuItem.Text = file.Name;
-                menuItem.Tag = (int)(0x20000 + idx);
+                menuItem.Tag = 0x20000 + idx;
                 menuItem.Checked = curIni.m_RecentIniFileName.Equals(file.Name);
                 menuItem.Click += new System.EventHandler(this.ConfigMenuItem_Click);
                 Config3.DropDownItems.Insert(idx, menuItem);
@@ -345,7 +345,7 @@ namespace SFC30XInput
                 menuItem.Name = file.Name;
                 menuItem.Size = new System.Drawing.Size(152, 22);
                 menuItem.Text = file.Name;
-                menuItem.Tag = (int)(0x30000 + idx);
+                menuItem.Tag = 0x30000 + idx;
                 menuItem.Checked = curIni.m_RecentIniFileName.Equals(file.Name);
                 menuItem.Click += new System.EventHandler(this.ConfigMenuItem_Click);
                 Config4.DropDownItems.Insert(idx, menuItem);
@@ -470,8 +470,7 @@ namespace SFC30XInput
         #endregion
         protected override void DefWndProc(ref Message m)
         {
-            int ms = m.Msg;
-            switch (ms)
+            switch (m.Msg)
             {
                 // Message 0x501 opens the virtual Xbox bus once; xbus_opened is set only when both
                 // Open and Start succeed, so a failure is retried on the next 0x501. The message

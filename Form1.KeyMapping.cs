@@ -815,7 +815,7 @@ namespace SFC30XInput
             }
             ImageButton btn = MappingButtons[focusIdx];
             // Draws the new key on the slot that was just assigned, in its normal state.
-            SetButtonImageStatus(btn, (int)keycode, 0);
+            SetButtonImageStatus(btn, keycode, 0);
             // Slots 14 and 15 each have a matching stick button that mirrors their state, so the
             // stick button is reset together with the slot.
             if (focusIdx == 14)

@@ -48,7 +48,7 @@ namespace SFC30XInput
                 }
                 if (xbus_opened)
                 {
-                    int chan = (int)X360DevList[focusIconIdx].chan;
+                    int chan = X360DevList[focusIconIdx].chan;
                     // A negative channel means no bus slot is assigned, so the pad is not plugged
                     // in but the emulated device type is still set below.
                     if (chan >= 0)
