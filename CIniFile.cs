@@ -228,7 +228,7 @@ namespace SFC30XInput
 			}
 			
 
-			if (!loadsucceed)												//没有最新记录的ini，AutoConfig没存储， accessor.dat中也没有，则再找有没有名字一样的文件
+			if (!loadsucceed)												//没有最新记录的ini，AutoConfig没存储， Recent.dat中也没有，则再找有没有名字一样的文件
 			{
 				loadsucceed = LoadIniFile( m_Dev_PathName);
 				// A profile found only by device name is copied to the guid file and recorded, so

@@ -843,9 +843,8 @@ namespace SFC30XInput
             // Advances to the next slot so that the user can assign every button in turn without
             // clicking each one.
             focusIdx++;
-            // DBT_CONFIGCHANGED is the bound on the slot count here. After the last slot, index
-            // 23, focusIdx goes back to -1 and mapping stops.
-            if (focusIdx < DBT_CONFIGCHANGED)
+            // After the last slot, index 23, focusIdx goes back to -1 and mapping stops.
+            if (focusIdx < MappingButtons.Count)
             {
                 btn = MappingButtons[focusIdx];
                 // State 2 is the focused picture, which marks the next slot to assign.

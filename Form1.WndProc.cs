@@ -22,7 +22,7 @@ namespace SFC30XInput
                 {
                     // A device change with wParam 7 triggers a device rescan followed by a
                     // controller refresh.
-                    case 0x7:
+                    case DBT_DEVNODES_CHANGED:
                         {
                             // RefreshDevice is skipped while a refresh is already under way, but
                             // refresh_controllers still runs every time.

@@ -278,9 +278,8 @@ namespace SFC30XInput
                 X360BusChanStatusList[i] = false;
             }
 
-            // DBT_CONFIGCHANGED is 0x18, which is 24, the length of LayoutIndexList, so every slot
-            // starts at -1 and LayoutIndexListValid stays false until a layout is loaded.
-            for(int i = 0; i < DBT_CONFIGCHANGED; i++)
+            // Every slot starts at -1, and LayoutIndexListValid stays false until a layout is loaded.
+            for(int i = 0; i < LayoutIndexList.Length; i++)
             {
                 LayoutIndexList[i] = -1;
             }
