@@ -107,13 +107,13 @@ namespace SFC30XInput
                 SetButtonImage(btnIcon, resID);
                 if (deviceGuidList.Count <= 1)
                 {
-                    btnIcon.SetButtonStatus(2);
+                    btnIcon.SetButtonStatus(buttonStatus.Focus);
                     focusIconIdx = 0;
                     focusControllerGuid = runningControllerGuid;
                 }
                 else
                 {
-                    btnIcon.SetButtonStatus(0);
+                    btnIcon.SetButtonStatus(buttonStatus.Normal);
                 }
                 iconGuidList[iconIndex] = runningControllerGuid;
 
@@ -122,7 +122,7 @@ namespace SFC30XInput
                 LoadButtonConfig(iconIndex, keycode, GetDevNameFromPIDVID(pidvid), runningControllerGuid.ToString());
                 if (deviceGuidList.Count <= 1)
                 {
-                    SetMappingButtonsImageStatusFromKeycode(keycode, 0);
+                    SetMappingButtonsImageStatusFromKeycode(keycode, buttonStatus.Normal);
                     if (!xinput_mode[busChan]) SetMappingButtonsVisible(true);
                 }
 
@@ -231,12 +231,12 @@ namespace SFC30XInput
                     swap_joy_hatSwitch[index] = (val == 0 ? false : true);
                     if (deviceGuidList.Count <= 1)
                     {
-                        keyboardButton.SetButtonStatus(xinput_mode[index] ? 0 : 2);
-                        xinputButton.SetButtonStatus(xinput_mode[index] ? 2 : 0);
+                        keyboardButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Normal : buttonStatus.Focus);
+                        xinputButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Focus : buttonStatus.Normal);
                         // Button status 3 is used for the swap toggles whenever keyboard mode is
                         // active, and they are disabled to match.
-                        swapabxyButton.SetButtonStatus(xinput_mode[index] ? (xinput_as_360_buttons[index] ? 2 : 0) : 3);
-                        swapdpadButton.SetButtonStatus(xinput_mode[index] ? (swap_joy_hatSwitch[index] ? 2 : 0) : 3);
+                        swapabxyButton.SetButtonStatus(xinput_mode[index] ? (xinput_as_360_buttons[index] ? buttonStatus.Focus : buttonStatus.Normal) : (int)ImageButton.Status.Disable);
+                        swapdpadButton.SetButtonStatus(xinput_mode[index] ? (swap_joy_hatSwitch[index] ? buttonStatus.Focus : buttonStatus.Normal) : (int)ImageButton.Status.Disable);
                         keyboardButton.Enabled = (xinput_mode[index] ? true : false);
                         xinputButton.Enabled = (xinput_mode[index] ? false : true);
                         swapabxyButton.Enabled = xinput_mode[index];
@@ -252,10 +252,10 @@ namespace SFC30XInput
                     swap_joy_hatSwitch[index] = false;
                     if (deviceGuidList.Count <= 1)
                     {
-                        keyboardButton.SetButtonStatus(xinput_mode[index] ? 0 : 2);
-                        xinputButton.SetButtonStatus(xinput_mode[index] ? 2 : 0);
-                        swapabxyButton.SetButtonStatus(3);
-                        swapdpadButton.SetButtonStatus(3);
+                        keyboardButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Normal : buttonStatus.Focus);
+                        xinputButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Focus : buttonStatus.Normal);
+                        swapabxyButton.SetButtonStatus((int)ImageButton.Status.Disable);
+                        swapdpadButton.SetButtonStatus((int)ImageButton.Status.Disable);
                         keyboardButton.Enabled = (xinput_mode[index] ? true : false);
                         xinputButton.Enabled = (xinput_mode[index] ? false : true);
                         swapabxyButton.Enabled = xinput_mode[index];
@@ -270,10 +270,10 @@ namespace SFC30XInput
                 swap_joy_hatSwitch[index] = false;
                 if (deviceGuidList.Count <= 1)
                 {
-                    keyboardButton.SetButtonStatus(xinput_mode[index] ? 0 : 2);
-                    xinputButton.SetButtonStatus(xinput_mode[index] ? 2 : 0);
-                    swapabxyButton.SetButtonStatus(3);
-                    swapdpadButton.SetButtonStatus(3);
+                    keyboardButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Normal : buttonStatus.Focus);
+                    xinputButton.SetButtonStatus(xinput_mode[index] ? buttonStatus.Focus : buttonStatus.Normal);
+                    swapabxyButton.SetButtonStatus((int)ImageButton.Status.Disable);
+                    swapdpadButton.SetButtonStatus((int)ImageButton.Status.Disable);
                     keyboardButton.Enabled = (xinput_mode[index] ? true : false);
                     xinputButton.Enabled = (xinput_mode[index] ? false : true);
                     swapabxyButton.Enabled = xinput_mode[index];
@@ -320,7 +320,7 @@ namespace SFC30XInput
                                 keycode[i] = (byte)iniFile.GetInt("[Assignments]", item, -1);
                                 i++;
                             }
-                            SetMappingButtonsImageStatusFromKeycode(keycode, 0);
+                            SetMappingButtonsImageStatusFromKeycode(keycode, buttonStatus.Normal);
                         }
                     }
                 }
@@ -344,7 +344,7 @@ namespace SFC30XInput
                     keycode[i] = (byte)iniFile.GetInt("[Assignments]", item, -1);
                     i++;
                 }
-                SetMappingButtonsImageStatusFromKeycode(keycode, 0);
+                SetMappingButtonsImageStatusFromKeycode(keycode, buttonStatus.Normal);
             }
         }
         private void OnSaveIni()
@@ -373,7 +373,7 @@ namespace SFC30XInput
                 {
                     byte[] keycode;
                     ImageButton btn = MappingButtons[focusIdx];
-                    SetButtonImageStatus(btn, 255, 2);
+                    SetButtonImageStatus(btn, 255, buttonStatus.Focus);
                     keycode = GetKeycodeFromGuid(focusControllerGuid);
                     if (keycode != null)
                     {
@@ -667,7 +667,7 @@ namespace SFC30XInput
                             if ((released & (1 << bit)) != 0)
                             {
                                 btn = Xbox360Buttons[bit];
-                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(0), btn);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(buttonStatus.Normal), btn);
                             }
                         }
                         for (int bit = 0; bit < 24; bit++)
@@ -675,7 +675,7 @@ namespace SFC30XInput
                             if ((pressed & (1 << bit)) != 0)
                             {
                                 btn = Xbox360Buttons[bit];
-                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(2), btn);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(buttonStatus.Focus), btn);
                             }
                         }
                     }
@@ -736,16 +736,16 @@ namespace SFC30XInput
                                 if ((pressed & (1 << bit)) == 0)
                                 {
                                     if (focusIdx == 14)
-                                        mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(2), null);
+                                        mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(buttonStatus.Focus), null);
                                     else if (focusIdx == 15)
-                                        mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(2), null);
+                                        mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(buttonStatus.Focus), null);
                                     mainThreadSynContext.Post(s => mappingButton_Click(s, null), MappingButtons[firstReleased]);
                                 }
                             }
                             else
                             {
                                 btn = MappingButtons[bit];
-                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(0), btn);
+                                mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(buttonStatus.Normal), btn);
                             }
                         }
                     }
@@ -761,11 +761,11 @@ namespace SFC30XInput
                         else if (IsFocus)
                         {
                             btn = MappingButtons[bit];
-                            mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(1), btn);
+                            mainThreadSynContext.Post(s => ((ImageButton)s).SetButtonStatus(buttonStatus.Press), btn);
                             if (bit == 14)
-                                mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(1), null);
+                                mainThreadSynContext.Post(s => buttonJoyL.SetButtonStatus(buttonStatus.Press), null);
                             else if (bit == 15)
-                                mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(1), null);
+                                mainThreadSynContext.Post(s => buttonJoyR.SetButtonStatus(buttonStatus.Press), null);
                         }
                     }
                 }
@@ -860,14 +860,14 @@ namespace SFC30XInput
             // resID|0x100 and resID|0x200.
             if ((resID & 0x30000) != 0)
             {
-                button.SetButtonImage(GetImageFromResID(resID), 0);
-                button.SetButtonImage(GetImageFromResID(resID + 1), 2);
+                button.SetButtonImage(GetImageFromResID(resID), buttonStatus.Normal);
+                button.SetButtonImage(GetImageFromResID(resID + 1), buttonStatus.Focus);
             }
             else
             {
-                button.SetButtonImage(GetImageFromResID(resID), 0);
-                button.SetButtonImage(GetImageFromResID(resID | 0x100), 1);
-                button.SetButtonImage(GetImageFromResID(resID | 0x200), 2);
+                button.SetButtonImage(GetImageFromResID(resID), buttonStatus.Normal);
+                button.SetButtonImage(GetImageFromResID(resID | 0x100), buttonStatus.Press);
+                button.SetButtonImage(GetImageFromResID(resID | 0x200), buttonStatus.Focus);
             }
             if (!button.Visible) button.Visible = true;
         }

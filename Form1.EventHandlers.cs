@@ -24,10 +24,10 @@ namespace SFC30XInput
             if (xinput_mode[focusIconIdx])
             {
                 SwitchKeyboardXInput(false);
-                keyboardButton.SetButtonStatus(2);
-                xinputButton.SetButtonStatus(0);
-                swapabxyButton.SetButtonStatus(3);
-                swapdpadButton.SetButtonStatus(3);
+                keyboardButton.SetButtonStatus(buttonStatus.Focus);
+                xinputButton.SetButtonStatus(buttonStatus.Normal);
+                swapabxyButton.SetButtonStatus((int)ImageButton.Status.Disable);
+                swapdpadButton.SetButtonStatus((int)ImageButton.Status.Disable);
                 keyboardButton.Enabled = false;
                 xinputButton.Enabled = true;
                 swapabxyButton.Enabled = false;
@@ -40,10 +40,10 @@ namespace SFC30XInput
             if (!xinput_mode[focusIconIdx])
             {
                 SwitchKeyboardXInput(true);
-                keyboardButton.SetButtonStatus(0);
-                xinputButton.SetButtonStatus(2);
-                swapabxyButton.SetButtonStatus(xinput_as_360_buttons[focusIconIdx] ? 2: 0);
-                swapdpadButton.SetButtonStatus(swap_joy_hatSwitch[focusIconIdx] ? 2: 0);
+                keyboardButton.SetButtonStatus(buttonStatus.Normal);
+                xinputButton.SetButtonStatus(buttonStatus.Focus);
+                swapabxyButton.SetButtonStatus(xinput_as_360_buttons[focusIconIdx] ? buttonStatus.Focus: buttonStatus.Normal);
+                swapdpadButton.SetButtonStatus(swap_joy_hatSwitch[focusIconIdx] ? buttonStatus.Focus: buttonStatus.Normal);
                 keyboardButton.Enabled = true;
                 xinputButton.Enabled = false;
                 swapabxyButton.Enabled = true;
@@ -57,7 +57,7 @@ namespace SFC30XInput
             // The ABXY swap is stored through its own helper, unlike the D-pad swap which writes
             // the setting file directly.
             SaveSwapABXYToFile(xinput_as_360_buttons[focusIconIdx]);
-            swapabxyButton.SetButtonStatus(xinput_as_360_buttons[focusIconIdx] ? 2 : 0);
+            swapabxyButton.SetButtonStatus(xinput_as_360_buttons[focusIconIdx] ? buttonStatus.Focus : buttonStatus.Normal);
         }
 
         private void swapdpadButton_Click(object sender, System.EventArgs e)
@@ -68,7 +68,7 @@ namespace SFC30XInput
                 return;
             swap_joy_hatSwitch[focusIconIdx] = !swap_joy_hatSwitch[focusIconIdx];
             IniList[focusIconIdx].SetInt("[Settings]", "Swap_Joy_HatSwitch", swap_joy_hatSwitch[focusIconIdx] ? 1 : 0);
-            swapdpadButton.SetButtonStatus(swap_joy_hatSwitch[focusIconIdx] ? 2 : 0);
+            swapdpadButton.SetButtonStatus(swap_joy_hatSwitch[focusIconIdx] ? buttonStatus.Focus : buttonStatus.Normal);
         }
         #endregion
         #region ToolStripMenuClick
@@ -226,29 +226,29 @@ namespace SFC30XInput
             focusIconIdx = iconButton.TabIndex;
 
             focusControllerGuid = iconGuidList[focusIconIdx];
-            iconButton.SetButtonStatus(2);
+            iconButton.SetButtonStatus(buttonStatus.Focus);
 
             byte[] keycode = GetKeycodeFromGuid(focusControllerGuid);
-            SetMappingButtonsImageStatusFromKeycode(keycode, 0);
+            SetMappingButtonsImageStatusFromKeycode(keycode, buttonStatus.Normal);
 
             // The previous pad's icon is reset after the new one is highlighted; the early return
             // above keeps both from being the same button.
             iconButton = IconButtons[tempIdx];
-            iconButton.SetButtonStatus(0);
+            iconButton.SetButtonStatus(buttonStatus.Normal);
             // The mode buttons change only when the two pads differ in mode; the swap buttons
             // below are always redrawn because their state is per pad.
             if (xinput_mode[tempIdx] != xinput_mode[focusIconIdx])
             {
                 SetEmuDeviceType(xinput_mode[focusIconIdx] ? 1 : 0);
-                keyboardButton.SetButtonStatus(xinput_mode[focusIconIdx]? 0: 2);
-                xinputButton.SetButtonStatus(xinput_mode[focusIconIdx] ? 2 :0);
+                keyboardButton.SetButtonStatus(xinput_mode[focusIconIdx]? buttonStatus.Normal: buttonStatus.Focus);
+                xinputButton.SetButtonStatus(xinput_mode[focusIconIdx] ? buttonStatus.Focus :buttonStatus.Normal);
                 keyboardButton.Enabled = xinput_mode[focusIconIdx];
                 xinputButton.Enabled = !xinput_mode[focusIconIdx];
             }
             // Status 3 shows the swap buttons as unavailable in keyboard mode; in XInput mode 2
             // marks the option on and 0 off.
-            swapabxyButton.SetButtonStatus(xinput_mode[focusIconIdx] ? xinput_as_360_buttons[focusIconIdx] ? 2: 0: 3);
-            swapdpadButton.SetButtonStatus(xinput_mode[focusIconIdx] ? swap_joy_hatSwitch[focusIconIdx] ? 2 : 0 : 3);
+            swapabxyButton.SetButtonStatus(xinput_mode[focusIconIdx] ? xinput_as_360_buttons[focusIconIdx] ? buttonStatus.Focus: buttonStatus.Normal: (int)ImageButton.Status.Disable);
+            swapdpadButton.SetButtonStatus(xinput_mode[focusIconIdx] ? swap_joy_hatSwitch[focusIconIdx] ? buttonStatus.Focus : buttonStatus.Normal : (int)ImageButton.Status.Disable);
             swapabxyButton.Enabled = xinput_mode[focusIconIdx];
             swapdpadButton.Enabled = xinput_mode[focusIconIdx];
             this.Invalidate();
@@ -359,8 +359,8 @@ namespace SFC30XInput
 
             focusControllerGuid = iconGuidList[focusIconIdx];
             byte[] keycode = GetKeycodeFromGuid(focusControllerGuid);
-            iconButton.SetButtonStatus(2);
-            SetMappingButtonsImageStatusFromKeycode(keycode, 0);
+            iconButton.SetButtonStatus(buttonStatus.Focus);
+            SetMappingButtonsImageStatusFromKeycode(keycode, buttonStatus.Normal);
         }
         private void SetNextIconButtonToFocus()
         {
@@ -439,29 +439,29 @@ namespace SFC30XInput
             // lets code select a button programmatically.
             if (t.TabIndex != focusIdx || e == null)
             {
-                t.SetButtonStatus(2);
+                t.SetButtonStatus(buttonStatus.Focus);
                 // Indexes 14 and 15 also light the matching stick graphic, and the old focus is
                 // cleared the same way below.
                 if (t.TabIndex == 14)
                 {
-                    buttonJoyL.SetButtonStatus(2);
+                    buttonJoyL.SetButtonStatus(buttonStatus.Focus);
                 }
                 else if (t.TabIndex == 15)
                 {
-                    buttonJoyR.SetButtonStatus(2);
+                    buttonJoyR.SetButtonStatus(buttonStatus.Focus);
                 }
                 int nextButtonId = t.TabIndex;
                 if (focusIdx != -1 && nextButtonId != focusIdx)
                 {
                     t = MappingButtons[focusIdx];
-                    t.SetButtonStatus(0); 
+                    t.SetButtonStatus(buttonStatus.Normal); 
                     if (focusIdx == 14)
                     {
-                        buttonJoyL.SetButtonStatus(0);
+                        buttonJoyL.SetButtonStatus(buttonStatus.Normal);
                     }
                     else if (focusIdx == 15)
                     {
-                        buttonJoyR.SetButtonStatus(0);
+                        buttonJoyR.SetButtonStatus(buttonStatus.Normal);
                     }
                 }
                 focusIdx = nextButtonId;

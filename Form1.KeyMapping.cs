@@ -815,16 +815,16 @@ namespace SFC30XInput
             }
             ImageButton btn = MappingButtons[focusIdx];
             // Draws the new key on the slot that was just assigned, in its normal state.
-            SetButtonImageStatus(btn, keycode, 0);
+            SetButtonImageStatus(btn, keycode, buttonStatus.Normal);
             // Slots 14 and 15 each have a matching stick button that mirrors their state, so the
             // stick button is reset together with the slot.
             if (focusIdx == 14)
             {
-                buttonJoyL.SetButtonStatus(0);
+                buttonJoyL.SetButtonStatus(buttonStatus.Normal);
             }
             else if (focusIdx == 15)
             {
-                buttonJoyR.SetButtonStatus(0);
+                buttonJoyR.SetButtonStatus(buttonStatus.Normal);
             }
 
             // Gets the per-controller key table for the focused controller. With no table, only
@@ -848,16 +848,16 @@ namespace SFC30XInput
             {
                 btn = MappingButtons[focusIdx];
                 // State 2 is the focused picture, which marks the next slot to assign.
-                btn.SetButtonStatus(2);
+                btn.SetButtonStatus(buttonStatus.Focus);
                 if (focusIdx == 14)
                 {
                     // Keeps the stick buttons highlighted together with slots 14 and 15, in the
                     // same way as the reset above.
-                    buttonJoyL.SetButtonStatus(2);
+                    buttonJoyL.SetButtonStatus(buttonStatus.Focus);
                 }
                 else if (focusIdx == 15)
                 {
-                    buttonJoyR.SetButtonStatus(2);
+                    buttonJoyR.SetButtonStatus(buttonStatus.Focus);
                 }
             }
             else

@@ -661,16 +661,16 @@ namespace SFC30XInput
             if (focusIdx != -1)
             {
                 ImageButton button = MappingButtons[focusIdx];
-                button.SetButtonStatus(0);
+                button.SetButtonStatus(buttonStatus.Normal);
                 // Slots 14 and 15 are L3 and R3, which are also shown highlighted on the stick
                 // images, so those images must be reset as well.
                 if (focusIdx == 14)
                 {
-                    buttonJoyL.SetButtonStatus(0);
+                    buttonJoyL.SetButtonStatus(buttonStatus.Normal);
                 }
                 else if (focusIdx == 15)
                 {
-                    buttonJoyR.SetButtonStatus(0);
+                    buttonJoyR.SetButtonStatus(buttonStatus.Normal);
                 }
                 focusIdx = -1;
                 key_cnt = 0;
